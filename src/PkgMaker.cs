@@ -616,7 +616,7 @@ internal class SFBM_GenRelPkg
 			byte[] cfgHeader = this.sCfgHdr.CfgHdrToArray();
 			this.byCfgHdr = cfgHeader;
 			memoryStream.Write(cfgHeader, 0, cfgHeader.Length);
-			// byCfgPadding has no assignment in this class; if it stays null, Write throws here.
+			this.byCfgPadding = new byte[256 - cfgHeader.Length];
 			byte[] cfgPadding = this.byCfgPadding;
 			memoryStream.Write(cfgPadding, 0, cfgPadding.Length);
 			byte[] byCfgFile = this.sCfgHdr.byCfgFile;

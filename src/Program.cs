@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+
+internal static class Program
+{
+	private const string sUsage = "usage: PkgMaker cfg <output> <customer id> <version> [<config file> [<key file>]]";
+
+	/// <summary>
+	/// cfg packs a configuration package: the header, padding to 256, then the configuration
+	/// image. Returns 1 with the usage line on wrong arguments.
+	/// </summary>
+	internal static unsafe int Main(string[] args)
+	{
+		ushort wID;
+		uint dwVer;
+		if (args.Length < 4 || args.Length > 6 || args[0] != "cfg" || !ushort.TryParse(args[2], out wID) || !uint.TryParse(args[3], out dwVer))
+		{
+			Console.Error.WriteLine(sUsage);
+			return 1;
+		}
+		SFBM_GenRelPkg sRelPkg = new SFBM_GenRelPkg();
+		sRelPkg.opFileName = args[1];
+		sRelPkg.ipFileName = args.Length > 4 ? args[4] : null;
+		sRelPkg.keyFileName = args.Length > 5 ? args[5] : null;
+		sRelPkg.bSignMode = args.Length > 5 ? 1 : 0;
+		sRelPkg.sCfgHdr = new SFBM_CFGHDR((byte)sRelPkg.bSignMode, wID);
+		sRelPkg.sCfgHdr.BuildCfgHdr(sRelPkg.ipFileName, sRelPkg.keyFileName, sRelPkg.bSignMode, dwVer);
+		RelocationPackage oRelPkg = default;
+		*(int*)&oRelPkg = 1;
+		sRelPkg.oStrRelPkg = &oRelPkg;
+		File.WriteAllBytes(sRelPkg.opFileName, sRelPkg.ToArray());
+		return 0;
+	}
+}
