@@ -572,14 +572,16 @@ internal class SFBM_GenImage
 {
 	/// <summary>
 	/// Reads both files fresh on every call, so the file names must be set first. The result is the
-	/// image header, the packed firmware and the packed configuration, concatenated in that order
-	/// with no separators.
+	/// 8-byte image header (the packed firmware's length, then the packed configuration's length,
+	/// each a uint from BitConverter), the packed firmware and the packed configuration,
+	/// concatenated in that order with no separators.
 	/// </summary>
 	public unsafe byte[] ToArray()
 	{
 		MemoryStream memoryStream = new MemoryStream();
 		this.byPackedFw = File.ReadAllBytes(this.sFwFile);
 		this.byPackedCfg = File.ReadAllBytes(this.sCfgFile);
+		this.byImgHdr = BitConverter.GetBytes((uint)this.byPackedFw.Length).Concat(BitConverter.GetBytes((uint)this.byPackedCfg.Length)).ToArray();
 		byte[] imageHeader = this.byImgHdr;
 		memoryStream.Write(imageHeader, 0, imageHeader.Length);
 		byte[] packedFw = this.byPackedFw;

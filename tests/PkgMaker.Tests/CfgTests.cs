@@ -73,6 +73,17 @@ public class CfgTests : IDisposable
 	}
 
 	[Fact]
+	public void ImageJoinsHeaderFirmwareAndPackage()
+	{
+		byte[] byPkg = this.Pack("");
+		byte[] byFw = Enumerable.Range(0, 1000).Select(i => (byte)i).ToArray();
+		File.WriteAllBytes(this.PathOf("fw.bin"), byFw);
+		Assert.Equal(0, Program.Main(new[] { "img", this.PathOf("image.bin"), this.PathOf("fw.bin"), this.PathOf("out.bin") }));
+		byte[] byHdr = { 0xe8, 0x03, 0, 0, 0, 0x02, 0, 0 };
+		Assert.Equal(byHdr.Concat(byFw).Concat(byPkg), File.ReadAllBytes(this.PathOf("image.bin")));
+	}
+
+	[Fact]
 	public unsafe void RelocationPackageOtherThanOneGivesEmptyArray()
 	{
 		RelocationPackage oRelPkg = default;
