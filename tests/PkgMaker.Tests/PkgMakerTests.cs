@@ -4,7 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using Xunit;
 
-public class CfgTests : IDisposable
+public class PkgMakerTests : IDisposable
 {
 	private readonly string sDir = Directory.CreateTempSubdirectory().FullName;
 
