@@ -397,16 +397,12 @@ internal class SFBM_CFGHDR
 		ushort index = 0;
 		// An empty file leaves the checksum at 0 and skips the loop. It still yields 56 bytes of
 		// padding and the trailer, 64 bytes in all.
-		if (index < length)
+		while (index < length)
 		{
-			do
-			{
-				// The checksum is the XOR of every content byte, so two equal bytes cancel out and
-				// it cannot detect their reordering.
-				checksum ^= byCfgCnt[(int)index];
-				index += 1;
-			}
-			while (index < length);
+			// The checksum is the XOR of every content byte, so two equal bytes cancel out and
+			// it cannot detect their reordering.
+			checksum ^= byCfgCnt[index];
+			index += 1;
 		}
 		indexTrailer[0] = 73;
 		indexTrailer[1] = 68;
@@ -417,12 +413,12 @@ internal class SFBM_CFGHDR
 		indexTrailer[5] = 0;
 		// The length field in the trailer is big-endian (high byte first), unlike the header
 		// fields, which BitConverter writes in host byte order.
-		indexTrailer[6] = (byte)((ushort)length >> 8);
+		indexTrailer[6] = (byte)(length >> 8);
 		indexTrailer[7] = (byte)length;
 		// Padding is always 1 to 64 bytes, so content plus padding plus the 8-byte trailer is a
 		// multiple of 64. A 56-byte file gets 64 bytes of padding rather than none; a 100-byte
 		// file gets 64 - 108 % 64 = 20, giving 128 bytes in all.
-		byte[] padding = new byte[(ulong)(64 - (long)(length + 8) % 64)];
+		byte[] padding = new byte[64 - (length + 8) % 64];
 		MemoryStream memoryStream = new MemoryStream();
 		memoryStream.Write(byCfgCnt, 0, byCfgCnt.Length);
 		memoryStream.Write(padding, 0, padding.Length);
@@ -440,8 +436,7 @@ internal class SFBM_CFGHDR
 		ushort index = 0;
 		do
 		{
-			ref byte slot = ref this.byCfgFile[(int)index];
-			slot = (byte)(index % 16);
+			this.byCfgFile[index] = (byte)(index % 16);
 			index += 1;
 		}
 		while (index < 256);
