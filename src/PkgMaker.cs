@@ -472,19 +472,14 @@ internal class SFBM_CFGHDR
 		MemoryStream memoryStream = new MemoryStream();
 		memoryStream.WriteByte(this.byHeaderType);
 		memoryStream.WriteByte(this.byVersion);
-		byte[] headerId = this.byHeaderStringID;
-		memoryStream.Write(headerId, 0, headerId.Length);
+		memoryStream.Write(this.byHeaderStringID, 0, this.byHeaderStringID.Length);
 		memoryStream.Write(BitConverter.GetBytes(this.dwConfigDataLen), 0, 4);
 		memoryStream.Write(BitConverter.GetBytes(this.dwConfigDataVer), 0, 4);
 		memoryStream.Write(BitConverter.GetBytes(this.dwConfigDataLoc), 0, 4);
-		byte[] digest = this.byImageDigest;
-		memoryStream.Write(digest, 0, digest.Length);
-		byte[] reserved = this.RSVD;
-		memoryStream.Write(reserved, 0, reserved.Length);
-		byte[] sigR = this.bySIG_RTerm;
-		memoryStream.Write(sigR, 0, sigR.Length);
-		byte[] sigS = this.bySIG_STerm;
-		memoryStream.Write(sigS, 0, sigS.Length);
+		memoryStream.Write(this.byImageDigest, 0, this.byImageDigest.Length);
+		memoryStream.Write(this.RSVD, 0, this.RSVD.Length);
+		memoryStream.Write(this.bySIG_RTerm, 0, this.bySIG_RTerm.Length);
+		memoryStream.Write(this.bySIG_STerm, 0, this.bySIG_STerm.Length);
 		return memoryStream.ToArray();
 	}
 
@@ -493,42 +488,36 @@ internal class SFBM_CFGHDR
 	/// order of steps matters: the data length and the digest must be set before the header is
 	/// serialised, because the signature covers those bytes.
 	/// </summary>
-	public unsafe void BuildCfgHdr(string CfgFileName, string keyFileName, int bSign, uint dwVer)
+	public void BuildCfgHdr(string CfgFileName, string keyFileName, int bSign, uint dwVer)
 	{
 		Hash hash = new Hash();
 		this.dwConfigDataVer = dwVer;
 		// A null or empty file name builds the test pattern instead of reading a file.
-		bool flag = string.IsNullOrEmpty(CfgFileName);
-		if (flag)
+		if (string.IsNullOrEmpty(CfgFileName))
 		{
 			this.dummyCfgFile();
 		}
 		else
 		{
-			byte[] byCfgCnt = File.ReadAllBytes(CfgFileName);
-			this.CfgIdxFile(byCfgCnt);
+			this.CfgIdxFile(File.ReadAllBytes(CfgFileName));
 		}
-		byte[] cfgFile = this.byCfgFile;
-		this.dwConfigDataLen = (uint)cfgFile.Length;
-		this.byImageDigest = hash.Compute(cfgFile, this.wCustomerID);
+		this.dwConfigDataLen = (uint)this.byCfgFile.Length;
+		this.byImageDigest = hash.Compute(this.byCfgFile, this.wCustomerID);
 		// This snapshot is taken while both signature terms are still zero, and the signature is
 		// computed over it. The fields are later updated from it, but the snapshot itself is not
 		// stored.
 		byte[] header = this.CfgHdrToArray();
-		byte mode = this.byCfgMode;
-		if (mode == 0)
+		if (this.byCfgMode == 0)
 		{
 			// Hash mode covers only the first 160 bytes (everything before the S term), stores the
 			// result in the S term and leaves the R term zero.
-			Hash headerHash = new Hash();
-			this.bySIG_STerm = headerHash.Compute(header, 0, 160);
+			this.bySIG_STerm = hash.Compute(header, 0, 160);
 		}
 		else
 		{
-			string keyFile = keyFileName;
 			// The signer writes R at offset 128 and S at offset 160 in the header buffer, and both
 			// are copied back into the fields. It signs the header bytes before offset 128.
-			new EcdsaSigner(keyFile).HeaderSign(header, 128, false);
+			new EcdsaSigner(keyFileName).HeaderSign(header, 128, false);
 			// Array.Copy writes into the existing 32-byte arrays, so the serialised layout keeps
 			// its size.
 			Array.Copy(header, 128, this.bySIG_RTerm, 0, 32);
