@@ -560,18 +560,15 @@ internal class SFBM_GenImage
 	/// each a uint from BitConverter), the packed firmware and the packed configuration,
 	/// concatenated in that order with no separators.
 	/// </summary>
-	public unsafe byte[] ToArray()
+	public byte[] ToArray()
 	{
 		MemoryStream memoryStream = new MemoryStream();
 		this.byPackedFw = File.ReadAllBytes(this.sFwFile);
 		this.byPackedCfg = File.ReadAllBytes(this.sCfgFile);
 		this.byImgHdr = BitConverter.GetBytes((uint)this.byPackedFw.Length).Concat(BitConverter.GetBytes((uint)this.byPackedCfg.Length)).ToArray();
-		byte[] imageHeader = this.byImgHdr;
-		memoryStream.Write(imageHeader, 0, imageHeader.Length);
-		byte[] packedFw = this.byPackedFw;
-		memoryStream.Write(packedFw, 0, packedFw.Length);
-		byte[] packedCfg = this.byPackedCfg;
-		memoryStream.Write(packedCfg, 0, packedCfg.Length);
+		memoryStream.Write(this.byImgHdr, 0, this.byImgHdr.Length);
+		memoryStream.Write(this.byPackedFw, 0, this.byPackedFw.Length);
+		memoryStream.Write(this.byPackedCfg, 0, this.byPackedCfg.Length);
 		return memoryStream.ToArray();
 	}
 
@@ -599,14 +596,11 @@ internal class SFBM_GenRelPkg
 		{
 			// The header is re-serialised here, so BuildCfgHdr must already have run or the digest
 			// and signature will be zero and the length zero.
-			byte[] cfgHeader = this.sCfgHdr.CfgHdrToArray();
-			this.byCfgHdr = cfgHeader;
-			memoryStream.Write(cfgHeader, 0, cfgHeader.Length);
-			this.byCfgPadding = new byte[256 - cfgHeader.Length];
-			byte[] cfgPadding = this.byCfgPadding;
-			memoryStream.Write(cfgPadding, 0, cfgPadding.Length);
-			byte[] byCfgFile = this.sCfgHdr.byCfgFile;
-			memoryStream.Write(byCfgFile, 0, byCfgFile.Length);
+			this.byCfgHdr = this.sCfgHdr.CfgHdrToArray();
+			memoryStream.Write(this.byCfgHdr, 0, this.byCfgHdr.Length);
+			this.byCfgPadding = new byte[256 - this.byCfgHdr.Length];
+			memoryStream.Write(this.byCfgPadding, 0, this.byCfgPadding.Length);
+			memoryStream.Write(this.sCfgHdr.byCfgFile, 0, this.sCfgHdr.byCfgFile.Length);
 		}
 		return memoryStream.ToArray();
 	}
